@@ -1,0 +1,8 @@
+using UnityEngine;
+
+public class MLabel : MonoBehaviour {
+    public string text {
+        get { return GetComponent<TextMesh>().text; }
+        set { GetComponent<TextMesh>().text = value; }
+    }
+}
