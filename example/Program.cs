@@ -65,7 +65,7 @@ public static class Program {
             Input.keyDown = KeyCode.None;
         } else if (drag.Length == 2) {
             // The camera shows 10 units in Screen.height pixels.
-            float x = 4 * float.Parse(drag[1], CultureInfo.InvariantCulture) - 2;
+            float x = (float.Parse(drag[1], CultureInfo.InvariantCulture) - 0.5f) * objects[drag[0]].transform.localScale.x;
             Input.mousePosition = new Vector3(Screen.width / 2f + x * Screen.height / 10f, 0, 0);
             objects[drag[0]].SendMessage("OnMouseDrag");
         } else {
