@@ -123,8 +123,7 @@ public class PanelScript : MonoBehaviour {
 		Vector3 posRight = new Vector3(posCenter.x + fieldOffset + offsetRight.x, posCenter.y - offsetRight.y, 0);
 
 		//длина всего ряда камней
-		float l = 0; 
-		l = Mathf.Sqrt(Mathf.Pow(posRight.x - posLeft.x, 2) + Mathf.Pow(posRight.y - posLeft.y, 2) );
+		float l = Mathf.Sqrt(Mathf.Pow(posRight.x - posLeft.x, 2) + Mathf.Pow(posRight.y - posLeft.y, 2) );
 
 		//длина отрезка между камнями с учетом коэффициента интервала
 		float x = l / interval;
